@@ -12,7 +12,7 @@ public class ShopSystem : MonoBehaviour {
 	/// Index i here must match index i in costs and in the cost labels; Start walks them in
 	/// parallel up to cost.Length.
 	/// </summary>
-	private string[] sharsX = new string[]{"bombX","colorX","freezX","blackX","whiteX","bomb2X","r_bombX"};
+	private string[] sharsX = new string[]{"bombX","colorX","freezX","whiteX","blackX","bomb2X","r_bombX"};
 	private int[] costs = new int[]{1000,1500,4500,10000,30000,6000,100};
 	public GameObject[] cost;
 	void Start () {
@@ -108,7 +108,6 @@ public class ShopSystem : MonoBehaviour {
 				myUtils.Message(Say.ShowSay(14),Say.ShowSay(43),"def");
 			}
 			break;
-		// The cost indices for white and black are swapped relative to the order in sharsX.
 		case "white": 
 			if(PlayerPrefs.GetInt("white")<50){
 				
@@ -174,8 +173,8 @@ public class ShopSystem : MonoBehaviour {
 			}
 			break;
 		case "bomb_radius": 
-			// Each purchase adds 0.01, so about a hundred buys reach the cap of 1; float rounding
-			// may make the last step land slightly off.
+			// Each purchase adds 0.01, kept to hundredths, so a hundred buys reach the cap of 1
+			// exactly.
 			if(PlayerPrefs.GetFloat("r_bomb")<1){
 				
 				if(PlayerPrefs.GetInt("point")<(costs[6]*PlayerPrefs.GetInt("r_bombX"))){
@@ -183,7 +182,7 @@ public class ShopSystem : MonoBehaviour {
 				}
 				Debug.Log("r_bomb"+PlayerPrefs.GetFloat("r_bomb"));
 				float temp =PlayerPrefs.GetFloat("r_bomb");
-				temp+=0.01f;
+				temp=(float)System.Math.Round(temp+0.01f,2);
 				PlayerPrefs.SetFloat("r_bomb",temp);
 				PlayerPrefs.SetInt("point",PlayerPrefs.GetInt("point")-(costs[6]*PlayerPrefs.GetInt("r_bombX")));
 				PlayerPrefs.SetInt("r_bombX",PlayerPrefs.GetInt("r_bombX")+1);
