@@ -17,7 +17,7 @@ public class ShopSystem : MonoBehaviour {
 	public GameObject[] cost;
 	void Start () {
 		
-		haveMonets.GetComponent<Text>().text = (((Cipher.Cip(PlayerPrefs.GetInt("point")).ToString())));
+		haveMonets.GetComponent<Text>().text = Cipher.Cip(PlayerPrefs.GetInt("point")).ToString();
 		
 		for(int i=0;i<cost.Length;i++){
 			// A missing multiplier reads as 0, which would make the item free, so it is seeded to
@@ -29,7 +29,7 @@ public class ShopSystem : MonoBehaviour {
 
 			// Shown price for bomb on a fresh save: 1000 * 1 = 1000; after two buys, 1000 * 3 =
 			// 3000.
-			cost[i].GetComponent<Text>().text = (((Cipher.Cip(costs[i]*PlayerPrefs.GetInt(sharsX[i]))).ToString()));	
+			cost[i].GetComponent<Text>().text = Cipher.Cip(costs[i]*PlayerPrefs.GetInt(sharsX[i])).ToString();	
 		}
 	}
 
@@ -58,7 +58,7 @@ public class ShopSystem : MonoBehaviour {
 				PlayerPrefs.SetInt("bombX",PlayerPrefs.GetInt("bombX")+1);
 				// The label is refreshed after the increment, so it shows the next purchase's
 				// price.
-				cost[0].GetComponent<Text>().text = (((Cipher.Cip(costs[0]*PlayerPrefs.GetInt("bombX"))).ToString()));	
+				cost[0].GetComponent<Text>().text = Cipher.Cip(costs[0]*PlayerPrefs.GetInt("bombX")).ToString();	
 
 				AudioUI.PlayAudio(4);
 
@@ -79,7 +79,7 @@ public class ShopSystem : MonoBehaviour {
 				PlayerPrefs.SetInt("color",temp);
 				PlayerPrefs.SetInt("point",PlayerPrefs.GetInt("point")-(costs[1]*PlayerPrefs.GetInt("colorX")));
 				PlayerPrefs.SetInt("colorX",PlayerPrefs.GetInt("colorX")+1);
-				cost[1].GetComponent<Text>().text = (((Cipher.Cip(costs[1]*PlayerPrefs.GetInt("colorX"))).ToString()));	
+				cost[1].GetComponent<Text>().text = Cipher.Cip(costs[1]*PlayerPrefs.GetInt("colorX")).ToString();	
 				AudioUI.PlayAudio(4);
 				
 			}
@@ -100,7 +100,7 @@ public class ShopSystem : MonoBehaviour {
 				PlayerPrefs.SetInt("point",PlayerPrefs.GetInt("point")-(costs[2]*PlayerPrefs.GetInt("freezX")));
 				PlayerPrefs.SetInt("freezX",PlayerPrefs.GetInt("freezX")+1);
 				
-				cost[2].GetComponent<Text>().text = (((Cipher.Cip(costs[2]*PlayerPrefs.GetInt("freezX"))).ToString()));	
+				cost[2].GetComponent<Text>().text = Cipher.Cip(costs[2]*PlayerPrefs.GetInt("freezX")).ToString();	
 				AudioUI.PlayAudio(4);
 				
 			}
@@ -121,7 +121,7 @@ public class ShopSystem : MonoBehaviour {
 				PlayerPrefs.SetInt("point",PlayerPrefs.GetInt("point")-(costs[3]*PlayerPrefs.GetInt("whiteX")));
 				PlayerPrefs.SetInt("whiteX",PlayerPrefs.GetInt("whiteX")+1);
 				
-				cost[3].GetComponent<Text>().text = (((Cipher.Cip(costs[3]*PlayerPrefs.GetInt("whiteX"))).ToString()));	
+				cost[3].GetComponent<Text>().text = Cipher.Cip(costs[3]*PlayerPrefs.GetInt("whiteX")).ToString();	
 								AudioUI.PlayAudio(4);
 
 			}
@@ -142,7 +142,7 @@ public class ShopSystem : MonoBehaviour {
 				PlayerPrefs.SetInt("point",PlayerPrefs.GetInt("point")-(costs[4]*PlayerPrefs.GetInt("blackX")));
 				PlayerPrefs.SetInt("blackX",PlayerPrefs.GetInt("blackX")+1);
 				
-				cost[4].GetComponent<Text>().text = (((Cipher.Cip(costs[4]*PlayerPrefs.GetInt("blackX"))).ToString()));	
+				cost[4].GetComponent<Text>().text = Cipher.Cip(costs[4]*PlayerPrefs.GetInt("blackX")).ToString();	
 								AudioUI.PlayAudio(4);
 
 			}
@@ -164,7 +164,7 @@ public class ShopSystem : MonoBehaviour {
 				PlayerPrefs.SetInt("point",PlayerPrefs.GetInt("point")-(costs[5]*PlayerPrefs.GetInt("bomb2X")));
 				PlayerPrefs.SetInt("bomb2X",PlayerPrefs.GetInt("bomb2X")+1);
 				
-				cost[5].GetComponent<Text>().text = (((Cipher.Cip(costs[5]*PlayerPrefs.GetInt("bomb2X"))).ToString()));	
+				cost[5].GetComponent<Text>().text = Cipher.Cip(costs[5]*PlayerPrefs.GetInt("bomb2X")).ToString();	
 								AudioUI.PlayAudio(4);
 
 			}
@@ -187,7 +187,7 @@ public class ShopSystem : MonoBehaviour {
 				PlayerPrefs.SetInt("point",PlayerPrefs.GetInt("point")-(costs[6]*PlayerPrefs.GetInt("r_bombX")));
 				PlayerPrefs.SetInt("r_bombX",PlayerPrefs.GetInt("r_bombX")+1);
 				
-				cost[6].GetComponent<Text>().text = (((Cipher.Cip(costs[6]*PlayerPrefs.GetInt("r_bombX"))).ToString()));	
+				cost[6].GetComponent<Text>().text = Cipher.Cip(costs[6]*PlayerPrefs.GetInt("r_bombX")).ToString();	
 								AudioUI.PlayAudio(4);
 
 			}
@@ -203,7 +203,7 @@ public class ShopSystem : MonoBehaviour {
 			lp.gameObject.SetActive(true);
 		}
 		
-		haveMonets.GetComponent<Text>().text = (((Cipher.Cip(PlayerPrefs.GetInt("point")).ToString())));
+		haveMonets.GetComponent<Text>().text = Cipher.Cip(PlayerPrefs.GetInt("point")).ToString();
 	}
 
 	// Update is called once per frame

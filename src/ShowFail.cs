@@ -14,10 +14,10 @@ public class ShowFail : MonoBehaviour {
 	/// </summary>
 	public void Show () {
        	if(GameLogic.BestScore){            
-			GameObject.Find("failScore").GetComponent<Text>().text = Say.ShowSay(0)+ (Cipher.Cip(PlayerPrefs.GetInt("Scores"))).ToString();
+			GameObject.Find("failScore").GetComponent<Text>().text = Say.ShowSay(0)+ Cipher.Cip(PlayerPrefs.GetInt("Scores")).ToString();
 		}
 		else{
-			GameObject.Find("failScore").GetComponent<Text>().text = Say.ShowSay(3)+ (Cipher.Cip(PlayerPrefs.GetInt("Scores"))).ToString();
+			GameObject.Find("failScore").GetComponent<Text>().text = Say.ShowSay(3)+ Cipher.Cip(PlayerPrefs.GetInt("Scores")).ToString();
 		}
 	}
 	void Update () { 
